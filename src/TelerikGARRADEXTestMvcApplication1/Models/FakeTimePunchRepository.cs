@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Web;
+using System.Web.Mvc;
+using System.ComponentModel.DataAnnotations;
+
+namespace TelerikGARRADEXTestMvcApplication1.Models
+{
+    public class FakeTimePunchRepository : ITimePunchRepository
+    {
+        TimePunch p = new TimePunch();
+
+        private static IQueryable<TimePunch> fakeTimePunches = new List<TimePunch>
+        {
+             new TimePunch { TimePunchID = 1,  EmployeeID = 1, Hours = 1.0M, ProjectID = 1, PunchDate = "1/1/11", WorkDescription = "Punch 1" },
+             new TimePunch { TimePunchID = 2,  EmployeeID = 2, Hours = 2.0M, ProjectID = 2, PunchDate = "2/2/22", WorkDescription = "Punch 2" },
+             new TimePunch { TimePunchID = 3,  EmployeeID = 3, Hours = 3.0M, ProjectID = 3, PunchDate = "3/3/33", WorkDescription = "Punch 3" }
+        }.AsQueryable();
+
+        public IQueryable<TimePunch> TimePunches
+        {
+            get
+            {
+                return fakeTimePunches;
+            }
+        }
+
+        private static IQueryable<Project> fakeProjects = new List<Project>
+        {
+             new Project { ProjectID = 1,  ProjectDescription = "Project 1" }
+        }.AsQueryable();
+
+        public IQueryable<Project> Projects
+        {
+            get
+            {
+                return fakeProjects;
+            }
+        }
+
+        public void SaveTimePunch(TimePunch timePunch)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void DeleteTimePunch(TimePunch timePunch)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

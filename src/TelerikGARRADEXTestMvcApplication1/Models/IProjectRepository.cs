@@ -1,0 +1,10 @@
+using System.Linq;
+
+namespace TelerikGARRADEXTestMvcApplication1.Models
+{
+    public interface IProjectRepository
+    {
+        IQueryable<Project> Projects { get; }
+    }
+
+}
