@@ -1,0 +1,9 @@
+<%@ Page Language="C#" Inherits="System.Web.Mvc.ViewPage" %>
+<html>
+<head>
+    <title>Error</title>
+</head>
+<body>
+    <h2>Sorry, an error occurred while processing your request.</h2>
+</body>
+</html>
