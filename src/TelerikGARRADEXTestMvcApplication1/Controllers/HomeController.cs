@@ -54,6 +54,7 @@ namespace TelerikGARRADEXTestMvcApplication1.Controllers
 
             if (TryUpdateModel(timePunch))
             {
+                fakeTPRepos.SaveTimePunch(timePunch);
             }
 
             return View("Test", new GridModel(fakeTPRepos.TimePunches.ToList()));
@@ -69,6 +70,7 @@ namespace TelerikGARRADEXTestMvcApplication1.Controllers
             {
                 if (id != 0)
                     timePunch.TimePunchID = id;
+                fakeTPRepos.DeleteTimePunch(timePunch);
             }
 
             return View("Test", new GridModel(fakeTPRepos.TimePunches.ToList()));
@@ -84,6 +86,7 @@ namespace TelerikGARRADEXTestMvcApplication1.Controllers
             {
                 if (id != 0)
                     timePunch.TimePunchID = id;
+                fakeTPRepos.SaveTimePunch(timePunch);
             }
 
             return View(new GridModel(fakeTPRepos.TimePunches.ToList()));

@@ -12,12 +12,14 @@ namespace TelerikGARRADEXTestMvcApplication1.Models
     {
         TimePunch p = new TimePunch();
 
-        private static IQueryable<TimePunch> fakeTimePunches = new List<TimePunch>
+        private static List<TimePunch> timePunches = new List<TimePunch>
         {
              new TimePunch { TimePunchID = 1,  EmployeeID = 1, Hours = 1.0M, ProjectID = 1, PunchDate = "1/1/11", WorkDescription = "Punch 1" },
              new TimePunch { TimePunchID = 2,  EmployeeID = 2, Hours = 2.0M, ProjectID = 2, PunchDate = "2/2/22", WorkDescription = "Punch 2" },
              new TimePunch { TimePunchID = 3,  EmployeeID = 3, Hours = 3.0M, ProjectID = 3, PunchDate = "3/3/33", WorkDescription = "Punch 3" }
-        }.AsQueryable();
+        };
+
+        private static IQueryable<TimePunch> fakeTimePunches = timePunches.AsQueryable();
 
         public IQueryable<TimePunch> TimePunches
         {
@@ -42,12 +44,19 @@ namespace TelerikGARRADEXTestMvcApplication1.Models
 
         public void SaveTimePunch(TimePunch timePunch)
         {
-            throw new NotImplementedException();
+            if (timePunch.TimePunchID == 0)
+                timePunch.TimePunchID = timePunches.Select(t => t.TimePunchID).DefaultIfEmpty().Max() + 1;
+
+            int index = timePunches.FindIndex(t => t.TimePunchID == timePunch.TimePunchID);
+            if (index < 0)
+                timePunches.Add(timePunch);
+            else
+                timePunches[index] = timePunch;
         }
 
         public void DeleteTimePunch(TimePunch timePunch)
         {
-            throw new NotImplementedException();
+            timePunches.RemoveAll(t => t.TimePunchID == timePunch.TimePunchID);
         }
     }
 }
