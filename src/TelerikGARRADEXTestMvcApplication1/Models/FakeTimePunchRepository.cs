@@ -10,8 +10,6 @@ namespace TelerikGARRADEXTestMvcApplication1.Models
 {
     public class FakeTimePunchRepository : ITimePunchRepository
     {
-        TimePunch p = new TimePunch();
-
         private static List<TimePunch> timePunches = new List<TimePunch>
         {
              new TimePunch { TimePunchID = 1,  EmployeeID = 1, Hours = 1.0M, ProjectID = 1, PunchDate = "1/1/11", WorkDescription = "Punch 1" },
